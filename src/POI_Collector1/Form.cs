@@ -14,6 +14,7 @@ using GMap.NET;
 using System.IO;
 using System.Xml.Serialization;
 using Newtonsoft.Json;
+using POI_Collector;
 
 namespace POI_Collector1
 {
