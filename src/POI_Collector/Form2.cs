@@ -1314,6 +1314,7 @@ namespace POI_Collector
             this.oLV.TabIndex = 115;
             this.oLV.UseCompatibleStateImageBehavior = false;
             this.oLV.View = System.Windows.Forms.View.Details;
+            this.oLV.Scroll += new System.EventHandler<System.Windows.Forms.ScrollEventArgs>(this.oLV_Scroll);
             // 
             // olvName
             // 
@@ -1564,6 +1565,7 @@ namespace POI_Collector
             this.buttonDeleteCity.TabIndex = 111;
             this.buttonDeleteCity.Text = "Stadt entfernen";
             this.buttonDeleteCity.UseVisualStyleBackColor = true;
+            this.buttonDeleteCity.Click += new System.EventHandler(this.buttonDeleteCity_Click);
             // 
             // buttonAddCity
             // 

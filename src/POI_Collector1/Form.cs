@@ -1041,6 +1041,23 @@ namespace POI_Collector1
             }
         }
 
+        private void buttonDeleteNames_Click(object sender, EventArgs e)
+        {
+            if (this.oLV.SelectedObjects.Count > 1)
+            {
+                foreach (var o in this.oLV.SelectedObjects)
+                {
+                    POI p = (POI)o;
+                    p.name = "";
+                }
+            }
+            else
+            {
+                POI p = (POI)selectedO;
+                p.name = "";
+            }
+        }
+
         private void buttonKuerzelNach_Click(object sender, EventArgs e)
         {
             if (oLV.SelectedObjects.Count > 1)

@@ -163,6 +163,7 @@ namespace POI_Collector1
             this.buttonDeleteNames.TabIndex = 91;
             this.buttonDeleteNames.Text = "Namen löschen";
             this.buttonDeleteNames.UseVisualStyleBackColor = true;
+            this.buttonDeleteNames.Click += new System.EventHandler(this.buttonDeleteNames_Click);
             // 
             // buttonPfad
             // 
