@@ -89,7 +89,15 @@ namespace OsmServer
                     {
                         return;
                     }
-                    Beantworten(context);
+                    try
+                    {
+                        Beantworten(context);
+                    }
+                    catch (Exception e)
+                    {
+                        context.Response.StatusCode = 400;
+                        context.Response.Close(Encoding.UTF8.GetBytes(e.Message), false);
+                    }
                 }
             });
             thread.IsBackground = true;
