@@ -104,11 +104,6 @@ namespace OsmServer
             thread.Start();
         }
 
-        public void Stoppen()
-        {
-            listener.Close();
-        }
-
         void Beantworten(HttpListenerContext context)
         {
             string raw = context.Request.RawUrl;
