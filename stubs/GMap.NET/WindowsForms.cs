@@ -37,7 +37,7 @@ namespace GMap.NET.WindowsForms
             Overlays = new ObservableCollection<GMapOverlay>();
             Overlays.CollectionChanged += (s, e) =>
             {
-                foreach (GMapOverlay overlay in Overlays)
+                foreach (GMapOverlay overlay in e.NewItems ?? new GMapOverlay[0])
                 {
                     overlay.Control = this;
                 }
@@ -179,7 +179,7 @@ namespace GMap.NET.WindowsForms
             Polygons = new ObservableCollection<GMapPolygon>();
             Markers.CollectionChanged += (s, e) =>
             {
-                foreach (GMapMarker marker in Markers)
+                foreach (GMapMarker marker in e.NewItems ?? new GMapMarker[0])
                 {
                     marker.Overlay = this;
                 }
