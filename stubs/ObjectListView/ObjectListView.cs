@@ -194,6 +194,13 @@ namespace BrightIdeasSoftware
             }
         }
 
+        /// <summary>A click gives the list the keyboard, as the real control does (Mono's ListView does not after a message box).</summary>
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            Focus();
+            base.OnMouseDown(e);
+        }
+
         protected override void OnMouseWheel(MouseEventArgs e)
         {
             base.OnMouseWheel(e);
