@@ -41,8 +41,11 @@ namespace POI_Collector_Tests
                 gestartet = true;
             }
             Exception fehler = null;
+            // What a handler throws inside the message loop ends the program; here it fails the test.
+            ThreadExceptionEventHandler abbruch = (s, e) => fehler = fehler ?? e.Exception;
             Thread thread = new Thread(() =>
             {
+                Application.ThreadException += abbruch;
                 try
                 {
                     using (T fenster = neu())
@@ -54,7 +57,11 @@ namespace POI_Collector_Tests
                 }
                 catch (Exception e)
                 {
-                    fehler = e;
+                    fehler = fehler ?? e;
+                }
+                finally
+                {
+                    Application.ThreadException -= abbruch;
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -169,6 +176,41 @@ namespace POI_Collector_Tests
             ComboBox typen = Control<ComboBox>(fenster, "comboBoxTyp");
             typen.SelectedIndex = typen.FindStringExact(typ);
             return Meldungen(() => Klick(fenster, "buttonCollect")).Single();
+        }
+
+        /// <summary>
+        /// Runs the action while the requests whose address starts with the prefix fail, as when
+        /// the service is out of reach; outside of it they go to the stand-in server as before.
+        /// </summary>
+        public static void Ausfall(string prefix, Action aktion)
+        {
+            WebRequest.RegisterPrefix(prefix, new Stoerung(prefix));
+            Stoerung.gestoert = prefix;
+            try
+            {
+                aktion();
+            }
+            finally
+            {
+                Stoerung.gestoert = null;
+            }
+        }
+
+        class Stoerung : IWebRequestCreate
+        {
+            public static string gestoert;
+            readonly string prefix;
+
+            public Stoerung(string prefix)
+            {
+                this.prefix = prefix;
+            }
+
+            public WebRequest Create(Uri uri)
+            {
+                string server = prefix == gestoert ? "http://127.0.0.1:1" : Environment.GetEnvironmentVariable("OSM_SERVER");
+                return WebRequest.CreateDefault(new Uri(server + uri.PathAndQuery));
+            }
         }
 
         public static string Ordner()
