@@ -20,8 +20,7 @@ namespace POI_Collector
 
         double distance(double lat1, double lon1, double lat2, double lon2, char unit)
         {
-            // Equal points return 0 directly. Rounding could push the cosine sum just above 1, and
-            // Math.Acos would then return NaN.
+            // Equal points return 0 directly.
             if ((lat1 == lat2) && (lon1 == lon2))
             {
                 return 0;
@@ -32,7 +31,9 @@ namespace POI_Collector
                 // Spherical law of cosines: the cosine of the central angle between the two
                 // points. theta is the longitude difference.
                 double dist = Math.Sin(deg2rad(lat1)) * Math.Sin(deg2rad(lat2)) + Math.Cos(deg2rad(lat1)) * Math.Cos(deg2rad(lat2)) * Math.Cos(deg2rad(theta));
-                dist = Math.Acos(dist);
+                // For nearly equal points rounding can push the sum just above 1, where Math.Acos
+                // would return NaN, so it is capped at 1.
+                dist = Math.Acos(Math.Min(dist, 1));
                 dist = rad2deg(dist);
                 // Turns the angle in degrees into statute miles: 60 nautical miles per degree of
                 // arc, times 1.1515 miles per nautical mile. For example, 1° gives 69.09 miles.
@@ -273,7 +274,7 @@ namespace POI_Collector
                 // Picks the Overpass tag filter for the chosen category, plus two name stems.
                 // namegebaeude is the category value finally stored on each entry. namegebaeude2
                 // is the stem for names built when OSM has none. Categories without a case here
-                // leave url2 empty, so the query has no filter part.
+                // leave url2 empty, and the search stops with a message below.
                 switch (comboBoxTyp.SelectedItem.ToString())
                 {
                     case "Arztpraxis":
@@ -450,6 +451,12 @@ namespace POI_Collector
                         break;
                 }
 
+                if (url2 == "")
+                {
+                    MessageBox.Show("Für " + comboBoxTyp.Text + " ist keine Suche hinterlegt.", "Keine Suche");
+                    return;
+                }
+
                 // The article chosen by the user applies to every new entry. For schools it can be
                 // overridden further down by the name.
                 switch (comboBoxArtikel.SelectedItem.ToString())
@@ -496,8 +503,8 @@ namespace POI_Collector
                 else { objals = false; }
 
                 // One request per listed town, sent one after another. If a request throws, the
-                // catch below stops the remaining towns. The results already in RO keep their
-                // order, so j still matches.
+                // catch below stops the remaining towns and says so. The results already in RO keep
+                // their order, so j still matches.
                 foreach (ListViewItem lvi in listViewCity.Items)
                 {
                     //Gibt die fertige URL an
@@ -514,9 +521,9 @@ namespace POI_Collector
 
             }
 
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show("Fehler bei der Abfrage: " + ex.Message, "Fehler");
             }
 
             //Die Riesen Schleife
@@ -713,9 +720,9 @@ namespace POI_Collector
                                     }
                                 }
 
-                                // Named element with both street and town: the search text repeats
+                                // Named element with a town but no street: the search text repeats
                                 // the town, once from the tag and once from the search list.
-                                if (element.tags.name != null && element.tags.name != "" && element.tags.addrcity != null && element.tags.addrstreet != null)
+                                if (element.tags.name != null && element.tags.name != "" && element.tags.addrcity != null && element.tags.addrstreet == null)
                                 {
                                     try
                                     {
@@ -807,7 +814,18 @@ namespace POI_Collector
                                                 // Sends its own User-Agent string on every node
                                                 // request to the OSM API.
                                                 client.Headers.Add("User-Agent", "LST-Mod-Creater");
-                                                string content = client.DownloadString(String.Format(urlapiosm, osmPointId));
+                                                // A failed request leaves content empty; the
+                                                // parse below then fails and drops the element.
+                                                string content = "";
+                                                try
+                                                {
+                                                    content = client.DownloadString(String.Format(urlapiosm, osmPointId));
+                                                }
+                                                catch
+                                                {
+
+                                                }
+                                                client.Dispose();
                                                 string lat = "";
                                                 string lon = "";
                                                 int ilat = 0;
@@ -816,16 +834,15 @@ namespace POI_Collector
 
                                                 // Finds the first "lat" and "lon" in the response
                                                 // text. +5 skips the attribute name and the opening
-                                                // `="`. Then it takes exactly 9 characters for lat
-                                                // and 8 for lon, so the value format must fit those
-                                                // widths. Text that fails to parse is caught below,
+                                                // `="`. Then it takes the value up to the closing
+                                                // quote. Text that fails to parse is caught below,
                                                 // and the element is dropped.
                                                 if (content.Contains("lat") && content.Contains("lon"))
                                                 {
                                                     ilat = content.IndexOf("lat", 0);
-                                                    lat = content.Substring(ilat + 5, 9);
+                                                    lat = content.Substring(ilat + 5, content.IndexOf('"', ilat + 5) - ilat - 5);
                                                     ilon = content.IndexOf("lon", 0);
-                                                    lon = content.Substring(ilon + 5, 8);
+                                                    lon = content.Substring(ilon + 5, content.IndexOf('"', ilon + 5) - ilon - 5);
                                                 }
 
                                                 try
@@ -849,8 +866,8 @@ namespace POI_Collector
                                                     poi.externeskh = extkh;
                                                     poi.autompatuebertr = autopatuebertr;
                                                     poi.objalsanrufer = objals;
-                                                    // This name follows the pattern namegebaeude + " " +
-                                                    // town, which the duplicate pass below looks for.
+                                                    // Replaced below by namegebaeude2 + " " + town,
+                                                    // which the duplicate pass below looks for.
                                                     poi.name = namegebaeude + " " + poi.ort;
                                                     adddiese = true;
                                                 }
@@ -922,21 +939,20 @@ namespace POI_Collector
             // Workaround für Ortschaften und Straßen, die keiner Ortschaft zugeordnet werden können
             foreach (POI p in pOIs1)
             {
-                // Only entries whose name equals namegebaeude + " " + ort are checked. Those are
-                // the generated names when namegebaeude and namegebaeude2 are the same, or a real
-                // OSM name that happens to read the same.
-                if (p.name == namegebaeude + " " + p.ort)
+                // Only entries whose name equals namegebaeude2 + " " + ort are checked. Those are
+                // the generated names, or a real OSM name that happens to read the same.
+                if (p.name == namegebaeude2 + " " + p.ort)
                 {
                     foreach (POI p2 in pOIs1)
                     {
-                        if (p != p2)
+                        if (p != p2 && p2.kopie == false)
                         {
-                            // Compares against every other entry, named or generated. The cost is
-                            // quadratic in the list size.
+                            // Compares against every other entry not dropped yet, named or
+                            // generated. The cost is quadratic in the list size.
                             double diff = distance(p2.lat, p2.lon, p.lat, p.lon, 'K');
                             // 0.1 km = 100 m. A checked entry within 100 m of any other entry is
-                            // dropped. Two checked entries within 100 m of each other drop each
-                            // other.
+                            // dropped. Of two checked entries within 100 m of each other, the
+                            // later one stays.
                             if (diff <= 0.1)
                             {
                                 p.kopie = true;
@@ -1006,9 +1022,9 @@ namespace POI_Collector
             gMap.Zoom = 10;
             gMap.Overlays.Add(overlayPOI);
             GeoCoderStatusCode statuscode;
-            // Centres the map on a geocoded landmark. If that lookup returns no point, .Value
-            // throws inside the load handler.
-            PointLatLng? koordinaten = OpenStreetMapProvider.Instance.GetPoint("Brandenburger Tor", out statuscode);
+            // Centres the map on a geocoded landmark. If that lookup returns no point, the map
+            // stays where it is.
+            PointLatLng? koordinaten = OpenStreetMapProvider.Instance.GetPoint("Brandenburger Tor", out statuscode) ?? gMap.Position;
             gMap.Position = new PointLatLng(koordinaten.Value.Lat, koordinaten.Value.Lng);
         }
 

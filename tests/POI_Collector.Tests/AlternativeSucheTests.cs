@@ -39,6 +39,9 @@ namespace POI_Collector_Tests
                 Assert.Equal(13.3777041, karte.Position.Lng, 6);
                 Assert.Equal(10, karte.Zoom);
             });
+
+            // With the geocoder out of reach the window opens all the same.
+            Ausfall("https://nominatim.openstreetmap.org/search?", () => Suche(f => Assert.Equal(10, Control<GMapControl>(f, "gMap").Zoom)));
         }
 
         [Fact]
@@ -72,6 +75,16 @@ namespace POI_Collector_Tests
                 Assert.Equal(Eintraege(f), liste.Objects.Cast<POI>());
                 Assert.All(liste.Items.Cast<ListViewItem>(), zeile => Assert.Equal("Lindenhain", zeile.SubItems[10].Text));
                 Assert.Equal(Eintraege(f).Select(p => p.returnMarker()), Feld<GMapOverlay>(f, "overlayPOI").Markers);
+            });
+
+            // When the OSM API cannot give the first node of the unnamed way, only that way is lost.
+            Suche(f =>
+            {
+                StadtHinzufuegen(f, "Lindenhain");
+                string meldung = null;
+                Ausfall("https://api.openstreetmap.org/api/0.6/node/137", () => meldung = Sammeln(f, "Arztpraxis"));
+                Assert.Equal("Es wurden 3 Points of Interest gefunden.", meldung);
+                Assert.DoesNotContain("Praxis Lindenhain", Eintraege(f).Select(p => p.name));
             });
         }
 
