@@ -78,7 +78,8 @@ namespace POI_Collector1
             PointLatLng point;
             GeoCoderStatusCode statusCode;
             // Starting position from a geocoding lookup; the map opens at zoom 10 there.
-            point = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPoint("Brandenburger Tor", out statusCode).Value;
+            // Without an answer the map stays where it is.
+            point = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPoint("Brandenburger Tor", out statusCode) ?? gMap.Position;
             gMap.Position = new PointLatLng(point.Lat, point.Lng); //setzt die initiale Position auf das Brandenburger Tor
         }
 
@@ -94,7 +95,16 @@ namespace POI_Collector1
             string adr = string.Format(url, name);
             string userAgent = "ydrgydgydfgdfgd" + name;
             c.Headers.Add("user-agent", userAgent);
-            string str = c.DownloadString(adr);
+            string str;
+            try
+            {
+                str = c.DownloadString(adr);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Fehler bei der Abfrage: " + ex.Message, "Fehler");
+                return;
+            }
             // Re-reads the downloaded text as UTF-8 so that umlauts in names come out correctly.
             byte[] namebyte = Encoding.Default.GetBytes(str);
             string hamid = Encoding.UTF8.GetString(namebyte);
@@ -141,6 +151,11 @@ namespace POI_Collector1
                         }
                     }
                 }
+            }
+            if (lkrhinzu == null)
+            {
+                MessageBox.Show("Für " + name + " wurde keine Landkreisgrenze gefunden.", "Landkreis nicht gefunden");
+                return;
             }
             gmp = new GMapPolygon(peggy, lkrhinzu.DisplayName);
 
@@ -234,7 +249,7 @@ namespace POI_Collector1
 
             // Maps the selected type to an OSM tag filter, the internal type name (amenity), the
             // prefix for generated names (amenitybez) and a default article. An item with no case
-            // here leaves search2 empty and the fields from the previous run.
+            // here leaves search2 empty, and the search stops with a message below.
             switch (comboBoxTyp.SelectedItem.ToString()) //nachschauen, welcher Typ derzeit gesucht werden soll
             {
                 case "Arztpraxis":
@@ -384,6 +399,12 @@ namespace POI_Collector1
                     break;
             }
 
+            if (search2 == "")
+            {
+                MessageBox.Show("Für " + comboBoxTyp.Text + " ist keine Suche hinterlegt.", "Keine Suche");
+                return;
+            }
+
             switch (comboBoxArtikel.SelectedItem.ToString()) //das ausgewählte Genus eintragen
             {
                 case "der":
@@ -412,8 +433,17 @@ namespace POI_Collector1
                 lkr = lkr.Replace("-", "%2D"); //Bindestriche im Landkreisnamen werden kodiert
                 url = String.Format(url, lkr, search1, search2); //die URL des Landkreises wird zusammengesetzt
                 // One result per district, in the same order as the list view. The counter below
-                // relies on this order to pair each result with its district name.
-                ros.Add(FindStations.read(url)); //Die erhaltenen Daten nach Landkreis abspeichern, 1 Landkreis = 1 Eintrag in ros
+                // relies on this order to pair each result with its district name, so a failed
+                // request stops the remaining districts and says so.
+                try
+                {
+                    ros.Add(FindStations.read(url)); //Die erhaltenen Daten nach Landkreis abspeichern, 1 Landkreis = 1 Eintrag in ros
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Fehler bei der Abfrage: " + ex.Message, "Fehler");
+                    break;
+                }
             }
 
 
@@ -579,7 +609,7 @@ namespace POI_Collector1
                                     }
 
                                 }
-                                if (elements.tags.name != null && elements.tags.name != "" && elements.tags.addrcity != null && elements.tags.addrstreet != null)
+                                if (elements.tags.name != null && elements.tags.name != "" && elements.tags.addrcity != null && elements.tags.addrstreet == null)
                                 {
                                     point2 = new PointLatLng();
                                     Nullable<PointLatLng> point3 = new Nullable<PointLatLng>(point2);
@@ -666,7 +696,17 @@ namespace POI_Collector1
 
                                             a.Headers.Add("User-Agent", "LST-Mod-Creater");
 
-                                            string strnode = a.DownloadString(string.Format(adrnode, urlsuchnode));
+                                            // A failed request leaves strnode empty; the parse
+                                            // below then fails and drops the element.
+                                            string strnode = "";
+                                            try
+                                            {
+                                                strnode = a.DownloadString(string.Format(adrnode, urlsuchnode));
+                                            }
+                                            catch
+                                            {
+                                            }
+                                            a.Dispose();
 
                                             string lat;
                                             string lon;
@@ -682,15 +722,13 @@ namespace POI_Collector1
 
                                             if (strnode.Contains("lat") && strnode.Contains("lon"))
                                             {
-                                                // Fixed offsets: +5 skips the `lat="` prefix, and 9
-                                                // characters fit a value like 52.516275. Longitude
-                                                // takes 8 characters, e.g. 13.37770. Values with a
-                                                // different number of digits are cut short.
+                                                // +5 skips the `lat="` prefix; the value runs up to
+                                                // the closing quote, whatever its number of digits.
                                                 lati = strnode.IndexOf("lat", 0);
-                                                lat = strnode.Substring(lati + 5, 9);
+                                                lat = strnode.Substring(lati + 5, strnode.IndexOf('"', lati + 5) - lati - 5);
 
                                                 loni = strnode.IndexOf("lon", 0);
-                                                lon = strnode.Substring(loni + 5, 8);
+                                                lon = strnode.Substring(loni + 5, strnode.IndexOf('"', loni + 5) - loni - 5);
                                             }
 
                                             try
@@ -796,9 +834,9 @@ namespace POI_Collector1
                                 {
                                     doppelt = true;
                                 }
-                                // This compares against the stored poi.amenity, which is the
-                                // internal type set after insertion, not the combo box text.
-                                if (distanz <= 0.2 && poi.name.Contains(poi.amenity.ToString() + " " + poi.ort) && doppelt == false)
+                                // Generated names are built from amenitybez, so that is the
+                                // prefix looked for.
+                                if (distanz <= 0.2 && poi.name.Contains(amenitybez + " " + poi.ort) && doppelt == false)
                                 {
                                     doppelt = true;
                                 }
@@ -820,16 +858,16 @@ namespace POI_Collector1
             }
 
             // Second pass: an entry whose name is the generated "type + place" name is dropped if
-            // any other entry lies within 100 m. The assumption is that a named object from OSM
-            // covers the same place.
+            // any other entry not dropped yet lies within 100 m. The assumption is that a named
+            // object from OSM covers the same place; of two generated ones the later one stays.
             foreach (POI poi in pOIs)
             {
-                if (poi.name == amenity + " " + poi.ort)
+                if (poi.name == amenitybez + " " + poi.ort)
                 {
                     foreach (POI poi2 in pOIs)
                     {
                         // Reference comparison, so an entry is never compared against itself.
-                        if (!(poi2 == poi))
+                        if (!(poi2 == poi) && poi2.kopie == false)
                         {
                             double dist = distance(poi2.lat, poi2.lon, poi.lat, poi.lon, 'K');
                             if (dist <= 0.1)
@@ -889,7 +927,7 @@ namespace POI_Collector1
             if (Keys.Delete == e.KeyCode) //wenn Löschen gedrückt wird, dann...
             {
                 // With a single selection, the entry last clicked in the list or on the map
-                // (selectedO) is deleted, not oLV's selection.
+                // (selectedO) is deleted, not oLV's selection; before any click, nothing.
                 if (oLV.SelectedObjects.Count > 1) //wenn in der OLV mehrere Objecte aktiv markiert wurden
                 {
                     foreach (POI poi in oLV.SelectedObjects) //löschen: Marker, OLV-Objekt und Einträge in pOIs
@@ -900,7 +938,7 @@ namespace POI_Collector1
                         pOIs.Remove(poip);
                     }
                 }
-                else
+                else if (selectedO != null)
                 {
                     POI poip = (POI)selectedO; //wenn nur ein Objekt markiert ist, dann löschen: Marker, OLV-Objekt und Einträge in pOIs
                     oLV.RemoveObject(selectedO);
@@ -1136,7 +1174,7 @@ namespace POI_Collector1
             {
                 try
                 {
-                    string content = null;
+                    string content = "";
                     string type = null;
                     foreach (POI poi in pOIs) //pro Durchlauf wird ein Eintrag in der CSV-Datei erstellt
                     {
@@ -1254,7 +1292,7 @@ namespace POI_Collector1
             double lat = 0;
             double lon = 0;
 
-            if (koordinatensetzen)
+            if (koordinatensetzen && e.Button == MouseButtons.Left)
             {
                 if (e.Button == MouseButtons.Left)
                 {
@@ -1280,9 +1318,7 @@ namespace POI_Collector1
         /// </summary>
         double distance(double lat1, double lon1, double lat2, double lon2, char unit)
         {
-            // Identical points return 0 directly. Rounding could otherwise push the cosine
-            // slightly above 1, and Acos of that would yield NaN. The duplicate check relies on an
-            // exact 0 here.
+            // Identical points return 0 directly. The duplicate check relies on an exact 0 here.
             if ((lat1 == lat2) && (lon1 == lon2))
             {
                 return 0;
@@ -1291,7 +1327,9 @@ namespace POI_Collector1
             {
                 double theta = lon1 - lon2;
                 double dist = Math.Sin(deg2rad(lat1)) * Math.Sin(deg2rad(lat2)) + Math.Cos(deg2rad(lat1)) * Math.Cos(deg2rad(lat2)) * Math.Cos(deg2rad(theta));
-                dist = Math.Acos(dist);
+                // Rounding can push the cosine of nearly identical points slightly above 1, and
+                // Acos of that would yield NaN, so it is capped at 1.
+                dist = Math.Acos(Math.Min(dist, 1));
                 dist = rad2deg(dist);
                 // 60 nautical miles per degree of arc; 1.1515 converts nautical to statute miles.
                 dist = dist * 60 * 1.1515;
@@ -1529,6 +1567,12 @@ namespace POI_Collector1
                             polygon.Stroke = new Pen(Color.Red, 1);
                             polygons.Polygons.Add(polygon);
                             gMap.Overlays.Add(polygons);
+                            // Registered like a district added by hand, so that Collect finds its
+                            // outline.
+                            Lkr lm = new Lkr();
+                            lm.name = item2.Text;
+                            lm.polygon = polygon;
+                            landkreise.Add(lm);
                             gMap.Position = new PointLatLng(Convert.ToDouble(searchresult.Place.Lat, System.Globalization.CultureInfo.InvariantCulture), Convert.ToDouble(searchresult.Place.Lon, System.Globalization.CultureInfo.InvariantCulture));
                             gMap.Zoom = 9;
                         }
@@ -1567,6 +1611,10 @@ namespace POI_Collector1
 
         private void button2_Click(object sender, EventArgs e)
         {
+            if (alternativeSuche == null || alternativeSuche.IsDisposed)
+            {
+                return;
+            }
             List<Object> forl = new List<Object>();
             forl.Add(alternativeSuche.returnPOI());
 

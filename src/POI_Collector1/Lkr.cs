@@ -2,7 +2,7 @@ using GMap.NET.WindowsForms;
 
 namespace POI_Collector1
 {
-    /// <summary>A district added by hand: its name as typed and its outline.</summary>
+    /// <summary>A listed district: its name, as typed or as loaded, and its outline.</summary>
     public class Lkr
     {
         public string name;

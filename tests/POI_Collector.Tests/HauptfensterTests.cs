@@ -76,6 +76,9 @@ namespace POI_Collector_Tests
                 Assert.Equal("Arztpraxis", Control<ComboBox>(f, "comboBoxTyp").Text);
                 Assert.Equal("der", Control<ComboBox>(f, "comboBoxArtikel").Text);
             });
+
+            // With the geocoder out of reach the window opens all the same.
+            Ausfall("https://nominatim.openstreetmap.org/search?", () => Hauptfenster(f => Assert.Equal(10, Karte(f).Zoom)));
         }
 
         [Fact]
@@ -98,6 +101,13 @@ namespace POI_Collector_Tests
                 Assert.Equal(5, b.polygon.Points.Count);
                 Assert.Equal(new PointLatLng(52.6, 14.8), b.polygon.Points[2]);
                 Assert.Equal(new[] { LandkreisA, LandkreisB }, Control<ListView>(f, "listViewLkr").Items.Cast<ListViewItem>().Select(i => i.Text));
+
+                // A name that the geocoder has no outline for, or a geocoder out of reach, adds
+                // nothing.
+                Assert.Equal(new[] { "Für Landkreis Nirgendwo wurde keine Landkreisgrenze gefunden." }, Meldungen(() => LandkreiseHinzufuegen(f, "Landkreis Nirgendwo")));
+                Assert.StartsWith("Fehler bei der Abfrage: ", Meldungen(() => Ausfall("https://nominatim.openstreetmap.org/search/", () => LandkreiseHinzufuegen(f, LandkreisA))).Single());
+                Assert.Equal(2, Feld<List<Lkr>>(f, "landkreise").Count);
+                Assert.Equal(2, Control<ListView>(f, "listViewLkr").Items.Count);
             });
         }
 
@@ -139,6 +149,22 @@ namespace POI_Collector_Tests
                 Assert.Equal(52.5498, Eintrag(f, "Praxis Kiefernbruch").lat, 6);
                 Assert.Equal(LandkreisB, Eintrag(f, "Praxis Dr. Ost").lkr);
             });
+
+            // When Overpass cannot be reached the run says so; when the OSM API cannot give the
+            // first node of the unnamed way, only that way is lost.
+            Hauptfenster(f =>
+            {
+                LandkreiseHinzufuegen(f, LandkreisA);
+                List<string> texte = null;
+                Ausfall("http://overpass-api.de/api/", () => texte = Meldungen(() => Klick(f, "buttonCollect")));
+                Assert.StartsWith("Fehler bei der Abfrage: ", texte[0]);
+                Assert.Equal("Es wurden 0 POIs gefunden.", texte[1]);
+
+                string meldung = null;
+                Ausfall("https://api.openstreetmap.org/api/0.6/node/113", () => meldung = Sammeln(f, "Arztpraxis"));
+                Assert.Equal("Es wurden 5 POIs gefunden.", meldung);
+                Assert.DoesNotContain("Praxis Kiefernbruch", Eintraege(f).Select(p => p.name));
+            });
         }
 
         [Fact]
@@ -179,6 +205,10 @@ namespace POI_Collector_Tests
                 Sammeln(f, "Arztpraxis");
                 GMapOverlay marker = Feld<GMapOverlay>(f, "overlayPOI");
                 POI weber = Eintrag(f, "Praxis Dr. Weber");
+
+                // Before any entry was clicked, Delete removes nothing.
+                Aufruf(Liste(f), "OnKeyDown", new KeyEventArgs(Keys.Delete));
+                Assert.Equal(6, Eintraege(f).Count);
 
                 Waehlen(f, weber);
                 Aufruf(Liste(f), "OnKeyDown", new KeyEventArgs(Keys.Delete));
@@ -344,6 +374,11 @@ namespace POI_Collector_Tests
                 Assert.Equal(new PointLatLng(52.4, 14.5), grenze.Points[0]);
                 Assert.Equal(new PointLatLng(52.5, 14.65), Karte(f).Position);
                 Assert.Equal(9, Karte(f).Zoom);
+
+                // Collect then keeps to the loaded outline, in which the island lies too; the
+                // entry found again is not added twice.
+                Assert.Equal("Es wurden 2 POIs gefunden.", Sammeln(f, "Arztpraxis"));
+                Assert.Equal(new[] { "Praxis Dr. Ost", "Praxis Dr. Insel" }, Eintraege(f).Select(p => p.name));
             });
         }
 
@@ -398,6 +433,10 @@ namespace POI_Collector_Tests
         {
             Hauptfenster(f =>
             {
+                // Without an alternative search open, the transfer does nothing.
+                Klick(f, "buttonAltSucheUebertragen");
+                Assert.Empty(Eintraege(f));
+
                 Klick(f, "button1");
                 POI_Collector.Form2 suche = Feld<POI_Collector.Form2>(f, "alternativeSuche");
                 Assert.True(suche.Visible);
@@ -412,6 +451,10 @@ namespace POI_Collector_Tests
                 Assert.Equal(new[] { "Lindenallee", "Lindenhain" }, new[] { linde.adresse, linde.ort });
                 Assert.Equal(4, Eintraege(f).Count);
                 Assert.Equal(4, Liste(f).Items.Count);
+
+                // Once it is closed, a second transfer adds nothing.
+                Klick(f, "buttonAltSucheUebertragen");
+                Assert.Equal(4, Eintraege(f).Count);
             });
         }
     }
