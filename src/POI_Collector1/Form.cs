@@ -1294,11 +1294,8 @@ namespace POI_Collector1
 
             if (koordinatensetzen && e.Button == MouseButtons.Left)
             {
-                if (e.Button == MouseButtons.Left)
-                {
-                    lat = gMap.FromLocalToLatLng(e.X, e.Y).Lat;
-                    lon = gMap.FromLocalToLatLng(e.X, e.Y).Lng;
-                }
+                lat = gMap.FromLocalToLatLng(e.X, e.Y).Lat;
+                lon = gMap.FromLocalToLatLng(e.X, e.Y).Lng;
                 POI p = (POI)selectedO;
                 p.lat = lat;
                 p.lon = lon;
