@@ -461,69 +461,69 @@ namespace POI_Collector1
 
                 string lkrName = z.Text;
 
-                foreach (var elements in item.elements)
+                foreach (var element in item.elements)
                 {
                     bool passt = false;
-                    POI densetsu = new POI();
+                    POI neuerpoi = new POI();
 
-                    if (elements.tags != null)
+                    if (element.tags != null)
                     {
-                        densetsu.id = opendataid;
-                        densetsu.lkr = lkrName;
+                        neuerpoi.id = opendataid;
+                        neuerpoi.lkr = lkrName;
 
-                        elements.tags.addrlkr = lkrName;
+                        element.tags.addrlkr = lkrName;
 
                         // Ways and relations arrive without coordinates from Overpass "out", so
                         // they end up in the branch below and are placed by geocoding their
                         // address or name.
-                        if (elements.lat != 0 && elements.lon != 0)
+                        if (element.lat != 0 && element.lon != 0)
                         {
-                            if ((elements.tags.addrcity != null && elements.tags.addrstreet != null))
+                            if ((element.tags.addrcity != null && element.tags.addrstreet != null))
                             {
-                                densetsu.name = elements.tags.name;
-                                densetsu.lat = elements.lat;
-                                densetsu.lon = elements.lon;
-                                densetsu.ort = elements.tags.addrcity;
-                                densetsu.adresse = elements.tags.addrstreet;
-                                densetsu.plz = elements.tags.addrpostcode;
-                                densetsu.hausnr = elements.tags.addrhousenumber;
-                                densetsu.artikel = artikel2;
-                                densetsu.bma = bma1;
-                                densetsu.teilort = elements.tags.addrsuburb;
-                                densetsu.kopie = false;
-                                densetsu.autompatuebertr = autopatUebertr1;
-                                densetsu.externeskh = extKH2;
-                                densetsu.gemeinsamausr = gemAusr1;
-                                densetsu.objalsanrufer = objAlsAnr1;
+                                neuerpoi.name = element.tags.name;
+                                neuerpoi.lat = element.lat;
+                                neuerpoi.lon = element.lon;
+                                neuerpoi.ort = element.tags.addrcity;
+                                neuerpoi.adresse = element.tags.addrstreet;
+                                neuerpoi.plz = element.tags.addrpostcode;
+                                neuerpoi.hausnr = element.tags.addrhousenumber;
+                                neuerpoi.artikel = artikel2;
+                                neuerpoi.bma = bma1;
+                                neuerpoi.teilort = element.tags.addrsuburb;
+                                neuerpoi.kopie = false;
+                                neuerpoi.autompatuebertr = autopatUebertr1;
+                                neuerpoi.externeskh = extKH2;
+                                neuerpoi.gemeinsamausr = gemAusr1;
+                                neuerpoi.objalsanrufer = objAlsAnr1;
                                 passt = true;
                             }
                             else
                             {
-                                densetsu.name = elements.tags.name;
-                                densetsu.lat = elements.lat;
-                                densetsu.lon = elements.lon;
+                                neuerpoi.name = element.tags.name;
+                                neuerpoi.lat = element.lat;
+                                neuerpoi.lon = element.lon;
                                 try
                                 {
                                     // Rounds to 4 decimals, roughly 11 m, before reverse
                                     // geocoding. Both the formatting and the parsing use the
                                     // current culture, so they agree with each other.
-                                    double lat = Convert.ToDouble(densetsu.lat.ToString("N4"));
-                                    double lon = Convert.ToDouble(densetsu.lon.ToString("N4"));
+                                    double lat = Convert.ToDouble(neuerpoi.lat.ToString("N4"));
+                                    double lon = Convert.ToDouble(neuerpoi.lon.ToString("N4"));
                                     Nullable<Placemark> placemark = new Nullable<Placemark>();
                                     GeoCoderStatusCode placemarkstatuscode;
                                     placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(lat, lon), out placemarkstatuscode);
 
-                                    densetsu.adresse = placemark.Value.ThoroughfareName;
-                                    densetsu.plz = placemark.Value.PostalCodeNumber;
-                                    densetsu.ort = placemark.Value.LocalityName;
-                                    densetsu.hausnr = placemark.Value.HouseNo;
-                                    densetsu.artikel = artikel2;
-                                    densetsu.bma = bma1;
-                                    densetsu.teilort = elements.tags.addrsuburb;
-                                    densetsu.gemeinsamausr = gemAusr1;
-                                    densetsu.externeskh = extKH2;
-                                    densetsu.autompatuebertr = autopatUebertr1;
-                                    densetsu.objalsanrufer = objAlsAnr1;
+                                    neuerpoi.adresse = placemark.Value.ThoroughfareName;
+                                    neuerpoi.plz = placemark.Value.PostalCodeNumber;
+                                    neuerpoi.ort = placemark.Value.LocalityName;
+                                    neuerpoi.hausnr = placemark.Value.HouseNo;
+                                    neuerpoi.artikel = artikel2;
+                                    neuerpoi.bma = bma1;
+                                    neuerpoi.teilort = element.tags.addrsuburb;
+                                    neuerpoi.gemeinsamausr = gemAusr1;
+                                    neuerpoi.externeskh = extKH2;
+                                    neuerpoi.autompatuebertr = autopatUebertr1;
+                                    neuerpoi.objalsanrufer = objAlsAnr1;
                                     passt = true;
                                 }
                                 catch
@@ -541,7 +541,7 @@ namespace POI_Collector1
 
                             // With a street and city, the address string is geocoded, e.g.
                             // "Hauptstraße 5, 12345 Ort".
-                            if ((elements.tags.addrcity != null && elements.tags.addrstreet != null))
+                            if ((element.tags.addrcity != null && element.tags.addrstreet != null))
                             {
                                 point2 = new PointLatLng();
                                 point = point2;
@@ -549,21 +549,21 @@ namespace POI_Collector1
                                 try
                                 {
 
-                                    point = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPoint(elements.tags.addrstreet + " " + elements.tags.addrhousenumber + ", " + elements.tags.addrpostcode + " " + elements.tags.addrcity, out statusCode);
-                                    densetsu.name = elements.tags.name;
-                                    densetsu.lat = point.Value.Lat;
-                                    densetsu.lon = point.Value.Lng;
-                                    densetsu.ort = elements.tags.addrcity;
-                                    densetsu.adresse = elements.tags.addrstreet;
-                                    densetsu.plz = elements.tags.addrpostcode;
-                                    densetsu.hausnr = elements.tags.addrhousenumber;
-                                    densetsu.artikel = artikel2;
-                                    densetsu.bma = bma1;
-                                    densetsu.teilort = elements.tags.addrsuburb;
-                                    densetsu.gemeinsamausr = gemAusr1;
-                                    densetsu.externeskh = extKH2;
-                                    densetsu.autompatuebertr = autopatUebertr1;
-                                    densetsu.objalsanrufer = objAlsAnr1;
+                                    point = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPoint(element.tags.addrstreet + " " + element.tags.addrhousenumber + ", " + element.tags.addrpostcode + " " + element.tags.addrcity, out statusCode);
+                                    neuerpoi.name = element.tags.name;
+                                    neuerpoi.lat = point.Value.Lat;
+                                    neuerpoi.lon = point.Value.Lng;
+                                    neuerpoi.ort = element.tags.addrcity;
+                                    neuerpoi.adresse = element.tags.addrstreet;
+                                    neuerpoi.plz = element.tags.addrpostcode;
+                                    neuerpoi.hausnr = element.tags.addrhousenumber;
+                                    neuerpoi.artikel = artikel2;
+                                    neuerpoi.bma = bma1;
+                                    neuerpoi.teilort = element.tags.addrsuburb;
+                                    neuerpoi.gemeinsamausr = gemAusr1;
+                                    neuerpoi.externeskh = extKH2;
+                                    neuerpoi.autompatuebertr = autopatUebertr1;
+                                    neuerpoi.objalsanrufer = objAlsAnr1;
                                     passt = true;
                                 }
                                 catch
@@ -575,32 +575,32 @@ namespace POI_Collector1
                             {
                                 // Name only: geocoding "name district" and then reverse geocoding
                                 // fills in the address.
-                                if (elements.tags.name != null && elements.tags.name != "" && elements.tags.addrcity == null && elements.tags.addrstreet == null) //wenn ein Name vorhanden ist, aber sonst nichts, dann prüfen, wo sich etwas mit dem Namen + Landkreis befindet
+                                if (element.tags.name != null && element.tags.name != "" && element.tags.addrcity == null && element.tags.addrstreet == null) //wenn ein Name vorhanden ist, aber sonst nichts, dann prüfen, wo sich etwas mit dem Namen + Landkreis befindet
                                 {
                                     point2 = new PointLatLng();
                                     Nullable<PointLatLng> point3 = new Nullable<PointLatLng>(point2);
 
                                     try
                                     {
-                                        point3 = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPoint(elements.tags.name + " " + elements.tags.addrlkr, out statusCode);
-                                        densetsu.name = elements.tags.name;
-                                        densetsu.lat = point3.Value.Lat;
-                                        densetsu.lon = point3.Value.Lng;
+                                        point3 = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPoint(element.tags.name + " " + element.tags.addrlkr, out statusCode);
+                                        neuerpoi.name = element.tags.name;
+                                        neuerpoi.lat = point3.Value.Lat;
+                                        neuerpoi.lon = point3.Value.Lng;
 
                                         Nullable<Placemark> placemark = new Nullable<Placemark>();
-                                        placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(densetsu.lat, densetsu.lon), out statusCode);
+                                        placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(neuerpoi.lat, neuerpoi.lon), out statusCode);
 
-                                        densetsu.adresse = placemark.Value.ThoroughfareName;
-                                        densetsu.plz = placemark.Value.PostalCodeNumber;
-                                        densetsu.ort = placemark.Value.LocalityName;
-                                        densetsu.hausnr = placemark.Value.HouseNo;
-                                        densetsu.artikel = artikel2;
-                                        densetsu.bma = bma1;
-                                        densetsu.teilort = placemark.Value.Neighborhood;
-                                        densetsu.gemeinsamausr = gemAusr1;
-                                        densetsu.externeskh = extKH2;
-                                        densetsu.autompatuebertr = autopatUebertr1;
-                                        densetsu.objalsanrufer = objAlsAnr1;
+                                        neuerpoi.adresse = placemark.Value.ThoroughfareName;
+                                        neuerpoi.plz = placemark.Value.PostalCodeNumber;
+                                        neuerpoi.ort = placemark.Value.LocalityName;
+                                        neuerpoi.hausnr = placemark.Value.HouseNo;
+                                        neuerpoi.artikel = artikel2;
+                                        neuerpoi.bma = bma1;
+                                        neuerpoi.teilort = placemark.Value.Neighborhood;
+                                        neuerpoi.gemeinsamausr = gemAusr1;
+                                        neuerpoi.externeskh = extKH2;
+                                        neuerpoi.autompatuebertr = autopatUebertr1;
+                                        neuerpoi.objalsanrufer = objAlsAnr1;
                                         passt = true;
                                     }
                                     catch
@@ -609,32 +609,32 @@ namespace POI_Collector1
                                     }
 
                                 }
-                                if (elements.tags.name != null && elements.tags.name != "" && elements.tags.addrcity != null && elements.tags.addrstreet == null)
+                                if (element.tags.name != null && element.tags.name != "" && element.tags.addrcity != null && element.tags.addrstreet == null)
                                 {
                                     point2 = new PointLatLng();
                                     Nullable<PointLatLng> point3 = new Nullable<PointLatLng>(point2);
 
                                     try
                                     {
-                                        point3 = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPoint(elements.tags.name + " " + elements.tags.addrcity + " " + elements.tags.addrlkr, out statusCode);
-                                        densetsu.name = elements.tags.name;
-                                        densetsu.lat = point3.Value.Lat;
-                                        densetsu.lon = point3.Value.Lng;
+                                        point3 = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPoint(element.tags.name + " " + element.tags.addrcity + " " + element.tags.addrlkr, out statusCode);
+                                        neuerpoi.name = element.tags.name;
+                                        neuerpoi.lat = point3.Value.Lat;
+                                        neuerpoi.lon = point3.Value.Lng;
 
                                         Nullable<Placemark> placemark = new Nullable<Placemark>();
-                                        placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(densetsu.lat, densetsu.lon), out statusCode);
+                                        placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(neuerpoi.lat, neuerpoi.lon), out statusCode);
 
-                                        densetsu.adresse = placemark.Value.ThoroughfareName;
-                                        densetsu.plz = placemark.Value.PostalCodeNumber;
-                                        densetsu.ort = placemark.Value.LocalityName;
-                                        densetsu.hausnr = placemark.Value.HouseNo;
-                                        densetsu.artikel = artikel2;
-                                        densetsu.bma = bma1;
-                                        densetsu.teilort = placemark.Value.Neighborhood;
-                                        densetsu.gemeinsamausr = gemAusr1;
-                                        densetsu.externeskh = extKH2;
-                                        densetsu.autompatuebertr = autopatUebertr1;
-                                        densetsu.objalsanrufer = objAlsAnr1;
+                                        neuerpoi.adresse = placemark.Value.ThoroughfareName;
+                                        neuerpoi.plz = placemark.Value.PostalCodeNumber;
+                                        neuerpoi.ort = placemark.Value.LocalityName;
+                                        neuerpoi.hausnr = placemark.Value.HouseNo;
+                                        neuerpoi.artikel = artikel2;
+                                        neuerpoi.bma = bma1;
+                                        neuerpoi.teilort = placemark.Value.Neighborhood;
+                                        neuerpoi.gemeinsamausr = gemAusr1;
+                                        neuerpoi.externeskh = extKH2;
+                                        neuerpoi.autompatuebertr = autopatUebertr1;
+                                        neuerpoi.objalsanrufer = objAlsAnr1;
                                         passt = true;
                                     }
                                     catch
@@ -643,32 +643,32 @@ namespace POI_Collector1
                                     }
 
                                 }
-                                if (elements.tags.name != null && elements.tags.name != "" && elements.tags.addrcity == null && elements.tags.addrstreet != null)
+                                if (element.tags.name != null && element.tags.name != "" && element.tags.addrcity == null && element.tags.addrstreet != null)
                                 {
                                     point2 = new PointLatLng();
                                     Nullable<PointLatLng> point3 = new Nullable<PointLatLng>(point2);
 
                                     try
                                     {
-                                        point3 = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPoint(elements.tags.name + " " + elements.tags.addrstreet + " " + elements.tags.addrlkr, out statusCode);
-                                        densetsu.name = elements.tags.name;
-                                        densetsu.lat = point3.Value.Lat;
-                                        densetsu.lon = point3.Value.Lng;
+                                        point3 = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPoint(element.tags.name + " " + element.tags.addrstreet + " " + element.tags.addrlkr, out statusCode);
+                                        neuerpoi.name = element.tags.name;
+                                        neuerpoi.lat = point3.Value.Lat;
+                                        neuerpoi.lon = point3.Value.Lng;
 
                                         Nullable<Placemark> placemark = new Nullable<Placemark>();
-                                        placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(densetsu.lat, densetsu.lon), out statusCode);
+                                        placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(neuerpoi.lat, neuerpoi.lon), out statusCode);
 
-                                        densetsu.adresse = placemark.Value.ThoroughfareName;
-                                        densetsu.plz = placemark.Value.PostalCodeNumber;
-                                        densetsu.ort = placemark.Value.LocalityName;
-                                        densetsu.hausnr = placemark.Value.HouseNo;
-                                        densetsu.artikel = artikel2;
-                                        densetsu.bma = bma1;
-                                        densetsu.teilort = placemark.Value.Neighborhood;
-                                        densetsu.gemeinsamausr = gemAusr1;
-                                        densetsu.externeskh = extKH2;
-                                        densetsu.autompatuebertr = autopatUebertr1;
-                                        densetsu.objalsanrufer = objAlsAnr1;
+                                        neuerpoi.adresse = placemark.Value.ThoroughfareName;
+                                        neuerpoi.plz = placemark.Value.PostalCodeNumber;
+                                        neuerpoi.ort = placemark.Value.LocalityName;
+                                        neuerpoi.hausnr = placemark.Value.HouseNo;
+                                        neuerpoi.artikel = artikel2;
+                                        neuerpoi.bma = bma1;
+                                        neuerpoi.teilort = placemark.Value.Neighborhood;
+                                        neuerpoi.gemeinsamausr = gemAusr1;
+                                        neuerpoi.externeskh = extKH2;
+                                        neuerpoi.autompatuebertr = autopatUebertr1;
+                                        neuerpoi.objalsanrufer = objAlsAnr1;
                                         passt = true;
                                     }
                                     catch
@@ -680,16 +680,16 @@ namespace POI_Collector1
 
                                 // No name, no address and no position: the position is taken from
                                 // the way's first node via the OSM API.
-                                if (elements.tags.name == null && elements.tags.addrcity == null && elements.tags.addrstreet == null && elements.lat == 0 && elements.lon == 0)
+                                if (element.tags.name == null && element.tags.addrcity == null && element.tags.addrstreet == null && element.lat == 0 && element.lon == 0)
                                 {
-                                    if (elements.nodes != null)
+                                    if (element.nodes != null)
                                     {
-                                        if (elements.nodes.Count > 0 && elements.nodes != null && elements.lat == 0 && elements.lon == 0) //ohne Namen und Adresse: Koordinaten über den ersten Knoten ermitteln
+                                        if (element.nodes.Count > 0 && element.nodes != null && element.lat == 0 && element.lon == 0) //ohne Namen und Adresse: Koordinaten über den ersten Knoten ermitteln
                                         {
-                                            densetsu.id = opendataid;
-                                            densetsu.lkr = lkrName;
+                                            neuerpoi.id = opendataid;
+                                            neuerpoi.lkr = lkrName;
 
-                                            string urlsuchnode = Convert.ToString(elements.nodes.ElementAt(0));
+                                            string urlsuchnode = Convert.ToString(element.nodes.ElementAt(0));
                                             string adrnode = "https://api.openstreetmap.org/api/0.6/node/{0}";
 
                                             WebClient a = new WebClient();
@@ -733,28 +733,28 @@ namespace POI_Collector1
 
                                             try
                                             {
-                                                densetsu.lat = Convert.ToDouble(lat, System.Globalization.CultureInfo.InvariantCulture);
-                                                densetsu.lon = Convert.ToDouble(lon, System.Globalization.CultureInfo.InvariantCulture);
+                                                neuerpoi.lat = Convert.ToDouble(lat, System.Globalization.CultureInfo.InvariantCulture);
+                                                neuerpoi.lon = Convert.ToDouble(lon, System.Globalization.CultureInfo.InvariantCulture);
 
                                                 Nullable<Placemark> placemark = new Nullable<Placemark>();
                                                 GeoCoderStatusCode placemarkstatuscode;
-                                                placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(densetsu.lat, densetsu.lon), out placemarkstatuscode);
+                                                placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(neuerpoi.lat, neuerpoi.lon), out placemarkstatuscode);
 
-                                                densetsu.adresse = placemark.Value.ThoroughfareName;
-                                                densetsu.plz = placemark.Value.PostalCodeNumber;
-                                                densetsu.ort = placemark.Value.LocalityName;
-                                                densetsu.hausnr = placemark.Value.HouseNo;
-                                                densetsu.artikel = artikel2;
-                                                densetsu.bma = bma1;
-                                                densetsu.teilort = placemark.Value.Neighborhood;
-                                                densetsu.gemeinsamausr = gemAusr1;
-                                                densetsu.externeskh = extKH2;
-                                                densetsu.autompatuebertr = autopatUebertr1;
-                                                densetsu.objalsanrufer = objAlsAnr1;
+                                                neuerpoi.adresse = placemark.Value.ThoroughfareName;
+                                                neuerpoi.plz = placemark.Value.PostalCodeNumber;
+                                                neuerpoi.ort = placemark.Value.LocalityName;
+                                                neuerpoi.hausnr = placemark.Value.HouseNo;
+                                                neuerpoi.artikel = artikel2;
+                                                neuerpoi.bma = bma1;
+                                                neuerpoi.teilort = placemark.Value.Neighborhood;
+                                                neuerpoi.gemeinsamausr = gemAusr1;
+                                                neuerpoi.externeskh = extKH2;
+                                                neuerpoi.autompatuebertr = autopatUebertr1;
+                                                neuerpoi.objalsanrufer = objAlsAnr1;
 
                                                 // Overwritten further below, because the entry has
                                                 // no name tag and gets amenitybez + place instead.
-                                                densetsu.name = amenity + " " + densetsu.ort;
+                                                neuerpoi.name = amenity + " " + neuerpoi.ort;
 
                                                 passt = true;
                                             }
@@ -769,29 +769,29 @@ namespace POI_Collector1
 
                         // Temporarily holds the combo box text so that the Schule check below
                         // matches.
-                        densetsu.amenity = comboBoxTyp.Text;
+                        neuerpoi.amenity = comboBoxTyp.Text;
 
-                        if (elements.tags.name == null) //Standardname erstellen
+                        if (element.tags.name == null) //Standardname erstellen
                         {
-                            densetsu.name = amenitybez + " " + densetsu.ort;
+                            neuerpoi.name = amenitybez + " " + neuerpoi.ort;
                         }
                         else
                         {
-                            densetsu.name = elements.tags.name;
+                            neuerpoi.name = element.tags.name;
                         }
 
-                        if (densetsu.amenity == "Schule")
+                        if (neuerpoi.amenity == "Schule")
                         {
                             // The "Schule" check runs after the Gymnasium check, so a name
                             // containing both ends up with "die".
-                            if (densetsu.name.Contains("Gymnasium")) //steht Gymnasium im Namen, wird der Artikel "das" gewählt
+                            if (neuerpoi.name.Contains("Gymnasium")) //steht Gymnasium im Namen, wird der Artikel "das" gewählt
                             {
-                                densetsu.artikel = "das";
+                                neuerpoi.artikel = "das";
                             }
 
-                            if (densetsu.name.Contains("Schule") || densetsu.name.Contains("schule") || densetsu.name.Contains("Universität") || densetsu.name.Contains("universität")) //stehen diese Begriffe im Namen, wird der Artikel "die" gewählt
+                            if (neuerpoi.name.Contains("Schule") || neuerpoi.name.Contains("schule") || neuerpoi.name.Contains("Universität") || neuerpoi.name.Contains("universität")) //stehen diese Begriffe im Namen, wird der Artikel "die" gewählt
                             {
-                                densetsu.artikel = "die";
+                                neuerpoi.artikel = "die";
                             }
                         }
                     }
@@ -805,12 +805,12 @@ namespace POI_Collector1
                         // text and Lkr.name must stay identical.
                         foreach (var land in landkreise)
                         {
-                            if (land.name == densetsu.lkr)
+                            if (land.name == neuerpoi.lkr)
                             {
                                 foundit = land;
                             }
                         }
-                        if (PointInPolygon((float)densetsu.lat, (float)densetsu.lon, foundit.polygon))
+                        if (PointInPolygon((float)neuerpoi.lat, (float)neuerpoi.lon, foundit.polygon))
                         {
                             // A new entry counts as a duplicate if any existing entry has the
                             // exact same position, or is within 50 m and one name contains the
@@ -819,18 +819,18 @@ namespace POI_Collector1
                             bool doppelt = false; //Objekte können doppelt auftauchen, deswegen Prüfung
                             foreach (POI poi in pOIs)
                             {
-                                double distanz = distance(poi.lat, poi.lon, densetsu.lat, densetsu.lon, 'K');
+                                double distanz = distance(poi.lat, poi.lon, neuerpoi.lat, neuerpoi.lon, 'K');
                                 if (distanz == 0)
                                 {
                                     doppelt = true;
                                 }
                                 // 0.05 and 0.2 are kilometres because the distance is requested
                                 // with 'K'.
-                                if (distanz <= 0.05 && poi.name.Contains(densetsu.name) && doppelt == false)
+                                if (distanz <= 0.05 && poi.name.Contains(neuerpoi.name) && doppelt == false)
                                 {
                                     doppelt = true;
                                 }
-                                if (distanz <= 0.05 && densetsu.name.Contains(poi.name) && doppelt == false)
+                                if (distanz <= 0.05 && neuerpoi.name.Contains(poi.name) && doppelt == false)
                                 {
                                     doppelt = true;
                                 }
@@ -843,11 +843,11 @@ namespace POI_Collector1
                             }
                             if (doppelt == false)
                             {
-                                pOIs.Add(densetsu);
+                                pOIs.Add(neuerpoi);
                                 // Set only after the Schule article check, which needs the combo
                                 // box text from above. Only entries that were actually added get
                                 // the internal type name.
-                                densetsu.amenity = amenity;
+                                neuerpoi.amenity = amenity;
                                 opendataid++;
                                 onetimeme++;
                             }
