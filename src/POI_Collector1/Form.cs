@@ -106,16 +106,16 @@ namespace POI_Collector1
                 return;
             }
             // Re-reads the downloaded text as UTF-8 so that umlauts in names come out correctly.
-            byte[] namebyte = Encoding.Default.GetBytes(str);
-            string hamid = Encoding.UTF8.GetString(namebyte);
-            List<GrenzeLkr> lkrssss = GrenzeLkr.FromJson(hamid);
+            byte[] strbytes = Encoding.Default.GetBytes(str);
+            string strutf8 = Encoding.UTF8.GetString(strbytes);
+            List<GrenzeLkr> suchergebnisse = GrenzeLkr.FromJson(strutf8);
 
-            List<PointLatLng> peggy = new List<PointLatLng>();
+            List<PointLatLng> grenzpunkte = new List<PointLatLng>();
             int i = 0;
 
             // Every boundary result is appended to the same point list, so several matches merge
             // into one polygon outline. The polygon name comes from the last match.
-            foreach (var item in lkrssss)
+            foreach (var item in suchergebnisse)
             {
                 if (item.Class == "boundary")
                 {
@@ -130,7 +130,7 @@ namespace POI_Collector1
                         foreach (CoordinateCoordinate co in lkrhinzu.Geojson.Coordinates[i].AnythingArrayArray[0])
                         {
                             PointLatLng pll = new PointLatLng(co.DoubleArray.ElementAt(1), co.DoubleArray.ElementAt(0));
-                            peggy.Add(pll);
+                            grenzpunkte.Add(pll);
                         }
                     }
                     if (item.Geojson.Type.ToString() == "Polygon")
@@ -147,7 +147,7 @@ namespace POI_Collector1
                             double valI = elem.Double.Value;
                             elem = co.ElementAt(0);
                             PointLatLng pll = new PointLatLng(valI, elem.Double.Value);
-                            peggy.Add(pll);
+                            grenzpunkte.Add(pll);
                         }
                     }
                 }
@@ -157,7 +157,7 @@ namespace POI_Collector1
                 MessageBox.Show("Für " + name + " wurde keine Landkreisgrenze gefunden.", "Landkreis nicht gefunden");
                 return;
             }
-            gmp = new GMapPolygon(peggy, lkrhinzu.DisplayName);
+            gmp = new GMapPolygon(grenzpunkte, lkrhinzu.DisplayName);
 
             gmp.Fill = new SolidBrush(Color.FromArgb(10, Color.Red));
             gmp.Stroke = new Pen(Color.Red, 1);
@@ -173,7 +173,7 @@ namespace POI_Collector1
             PointLatLng point;
             GeoCoderStatusCode statusCode;
             // The map centres on the first search result, whether or not it was a boundary.
-            point = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPoint(lkrssss[0].DisplayName.ToString(), out statusCode).Value;
+            point = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPoint(suchergebnisse[0].DisplayName.ToString(), out statusCode).Value;
             gMap.Position = new PointLatLng(point.Lat, point.Lng);
 
             ListViewItem item2 = new ListViewItem();
@@ -448,10 +448,10 @@ namespace POI_Collector1
 
 
             int lkrzaehler;
-            int onetimeme;
+            int poizaehler;
             int opendataid;
             lkrzaehler = 0;
-            onetimeme = 0;
+            poizaehler = 0;
             opendataid = 0;
             foreach (var item in ros)
             {
@@ -849,7 +849,7 @@ namespace POI_Collector1
                                 // the internal type name.
                                 neuerpoi.amenity = amenity;
                                 opendataid++;
-                                onetimeme++;
+                                poizaehler++;
                             }
                         }
                     }
@@ -880,11 +880,11 @@ namespace POI_Collector1
             }
 
             List<POI> list = new List<POI>();
-            foreach (POI poi6 in pOIs)
+            foreach (POI poi in pOIs)
             {
-                if (poi6.kopie == false)
+                if (poi.kopie == false)
                 {
-                    list.Add(poi6);
+                    list.Add(poi);
                 }
             }
             // The new list replaces pOIs. Clearing the old list beforehand leaves nothing behind
@@ -1510,13 +1510,13 @@ namespace POI_Collector1
                             WebClient c = new WebClient();
                             c.Headers.Add("user-agent", userAgent);
                             string str = c.DownloadString(adr);
-                            byte[] namebyte = Encoding.Default.GetBytes(str);
-                            string hamid = Encoding.UTF8.GetString(namebyte);
+                            byte[] strbytes = Encoding.Default.GetBytes(str);
+                            string strutf8 = Encoding.UTF8.GetString(strbytes);
                             Searchresults searchresult = new Searchresults();
                             try
                             {
                                 XmlSerializer serializer = new XmlSerializer(typeof(Searchresults));
-                                using (TextReader reader = new StringReader(hamid))
+                                using (TextReader reader = new StringReader(strutf8))
                                 {
                                     searchresult = (Searchresults)serializer.Deserialize(reader);
                                 }
