@@ -257,17 +257,17 @@ namespace POI_Collector
             List<RootObjectStations> RO = new List<RootObjectStations>();
 
             //Urls zum erstellen der Abfrage werden hier vor dem Start der Suche erstellt
-            string urlpolice = "";
+            string url1 = "";
             string url2 = "";
             string artikel = "";
             bool bma = false;
-            bool genussaber = false;
+            bool gemausr = false;
             bool extkh = false;
             bool autopatuebertr = false;
             bool objals = false;
             string namegebaeude = "";
             string namegebaeude2 = "";
-            string befehlsteil2 = "";
+            string standardartikel = "";
 
             try
             {
@@ -282,172 +282,172 @@ namespace POI_Collector
                         url2 = String.Format(urlpart2, "[%22amenity%22%3D%22doctors%22]");
                         namegebaeude = "Arztpraxis";
                         namegebaeude2 = "Praxis";
-                        befehlsteil2 = "die";
+                        standardartikel = "die";
                         break;
 
                     case "Feuerwache / Feuerwehrgerätehaus":
                         url2 = String.Format(urlpart2, "[%22amenity%22%3D%22fire_station%22]");
                         namegebaeude = "Feuerwehrgerätehaus";
                         namegebaeude2 = "Feuerwehrhaus";
-                        befehlsteil2 = "das";
+                        standardartikel = "das";
                         break;
 
                     case "Pflegeheim":
                         url2 = String.Format(urlpart2, "[%22amenity%22%3D%22nursing_home%22]");
                         namegebaeude = "Altenheim";
                         namegebaeude2 = "Altenheim";
-                        befehlsteil2 = "das";
+                        standardartikel = "das";
                         break;
 
                     case "Altenheim":
                         url2 = String.Format(urlpart2, "[%22amenity%22%3D%22retirement_home%22]");
                         namegebaeude = "Altenheim";
                         namegebaeude2 = "Altenheim";
-                        befehlsteil2 = "das";
+                        standardartikel = "das";
                         break;
 
                     case "Soziale Einrichtungen":
                         url2 = String.Format(urlpart2, "[%22amenity%22%3D%22social_facility%22]");
                         namegebaeude = "Altenheim";
                         namegebaeude2 = "Behindertenwohnheim";
-                        befehlsteil2 = "das";
+                        standardartikel = "das";
                         break;
 
                     case "JVA":
                         url2 = String.Format(urlpart2, "[%22amenity%22%3D%22jail%22]");
                         namegebaeude = "JVA";
                         namegebaeude2 = "JVA";
-                        befehlsteil2 = "die";
+                        standardartikel = "die";
                         break;
 
                     case "Kindergarten":
                         url2 = String.Format(urlpart2, "[%22amenity%22%3D%22kindergarten%22]");
                         namegebaeude = "Kindergarten";
                         namegebaeude2 = "Kindergarten";
-                        befehlsteil2 = "der";
+                        standardartikel = "der";
                         break;
 
                     case "Freibad":
                         url2 = String.Format(urlpart2, "[%22leisure%22%3D%22swimming_pool%22]");
                         namegebaeude = "Freibad";
                         namegebaeude2 = "Freibad";
-                        befehlsteil2 = "das";
+                        standardartikel = "das";
                         break;
 
                     case "Fußballplatz":
-                        // Only this category fills urlpolice. The soccer filter and the pitch
+                        // Only this category fills url1. The soccer filter and the pitch
                         // filter are unioned into one query. For every other category {1} stays
                         // empty.
-                        urlpolice = String.Format(urlpart1, "[%22sport%22%3D%22soccer%22]");
+                        url1 = String.Format(urlpart1, "[%22sport%22%3D%22soccer%22]");
                         url2 = String.Format(urlpart2, "[%22leisure%22%3D%22pitch%22]");
                         namegebaeude = "Fußballplatz";
                         namegebaeude2 = "Sportplatz";
-                        befehlsteil2 = "der";
+                        standardartikel = "der";
                         break;
 
                     case "Schule":
                         url2 = String.Format(urlpart2, "[%22amenity%22%3D%22school%22]");
                         namegebaeude = "Schule";
                         namegebaeude2 = "";
-                        befehlsteil2 = "die";
+                        standardartikel = "die";
                         break;
 
                     case "Universität":
                         url2 = String.Format(urlpart2, "[%22amenity%22%3D%22university%22]");
                         namegebaeude = "Schule";
                         namegebaeude2 = "Universität";
-                        befehlsteil2 = "die";
+                        standardartikel = "die";
                         break;
 
                     case "Einkaufszentrum":
                         url2 = String.Format(urlpart2, "[%22shop%22%3D%22mall%22]");
                         namegebaeude = "Einkaufszentrum";
                         namegebaeude2 = "Einkaufszentrum";
-                        befehlsteil2 = "das";
+                        standardartikel = "das";
                         break;
 
                     case "Bahnübergang":
                         url2 = String.Format(urlpart2, "[%22railway%22%3D%22level_crossing%22]");
                         namegebaeude = "Bahnübergang";
                         namegebaeude2 = "Bahnübergang";
-                        befehlsteil2 = "der";
+                        standardartikel = "der";
                         break;
 
                     case "Bankfiliale":
                         url2 = String.Format(urlpart2, "[%22amenity%22%3D%22bank%22]");
                         namegebaeude = "Bankfiliale";
                         namegebaeude2 = "Bank";
-                        befehlsteil2 = "die";
+                        standardartikel = "die";
                         break;
 
                     case "Bauernhof":
                         url2 = String.Format(urlpart2, "[%22landuse%22%3D%22farmyard%22]");
                         namegebaeude = "Bauernhof";
                         namegebaeude2 = "Bauernhof";
-                        befehlsteil2 = "der";
+                        standardartikel = "der";
                         break;
 
                     case "Begräbnisstätte (Groß)":
                         url2 = String.Format(urlpart2, "[%22landuse%22%3D%22cemetery%22]");
                         namegebaeude = "Begräbnisstätte";
                         namegebaeude2 = "Friedhof";
-                        befehlsteil2 = "der";
+                        standardartikel = "der";
                         break;
 
                     case "Begräbnisstätte (Klein)":
                         url2 = String.Format(urlpart2, "[%22amenity%22%3D%22grave_yard%22]");
                         namegebaeude = "Begräbnisstätte";
                         namegebaeude2 = "Friedhof";
-                        befehlsteil2 = "der";
+                        standardartikel = "der";
                         break;
 
                     case "Blutbank":
                         url2 = String.Format(urlpart2, "[%22healthcare%22%3D%22blood_bank%22]");
                         namegebaeude = "Blutbank";
                         namegebaeude2 = "Blutbank";
-                        befehlsteil2 = "die";
+                        standardartikel = "die";
                         break;
 
                     case "DiskothekClubhaus":
                         url2 = String.Format(urlpart2, "[%22amenity%22%3D%22nightclub%22]");
                         namegebaeude = "DiskothekClubhaus";
                         namegebaeude2 = "Diskothek";
-                        befehlsteil2 = "die";
+                        standardartikel = "die";
                         break;
 
                     case "Fernverkehrsbahnhof":
                         url2 = String.Format(urlpart2, "[%22building%22%3D%22train_station%22]");
                         namegebaeude = "Fernverkehrsbahnhof";
                         namegebaeude2 = "Bahnhof";
-                        befehlsteil2 = "der";
+                        standardartikel = "der";
                         break;
 
                     case "Polizeiwache":
                         url2 = String.Format(urlpart2, "[%22amenity%22%3D%22police%22]");
                         namegebaeude = "Polizeiwache";
                         namegebaeude2 = "Polizeiwache";
-                        befehlsteil2 = "die";
+                        standardartikel = "die";
                         break;
 
                     case "GroßesUnternehmenFirmaIndustrie":
                         url2 = String.Format(urlpart2, "[%22landuse%22%3D%22industrial%22]");
                         namegebaeude = "GroßesUnternehmenFirmaIndustrie";
                         namegebaeude2 = "Firma";
-                        befehlsteil2 = "die";
+                        standardartikel = "die";
                         break;
 
                     case "Tankstelle":
                         url2 = String.Format(urlpart2, "[%22amenity%22%3D%22fuel%22]");
                         namegebaeude = "Tankstelle";
                         namegebaeude2 = "Tankstelle";
-                        befehlsteil2 = "die";
+                        standardartikel = "die";
                         break;
 
                     case "Krankenhaus":
                         url2 = String.Format(urlpart2, "[%22amenity%22%3D%22hospital%22]");
                         namegebaeude = "Krankenhaus";
                         namegebaeude2 = "Krankenhaus";
-                        befehlsteil2 = "das";
+                        standardartikel = "das";
                         break;
                 }
 
@@ -481,7 +481,7 @@ namespace POI_Collector
 
                 if (checkBoxGemAusr.Checked)
                 {
-                    genussaber = true;
+                    gemausr = true;
                 }
 
                 if (checkExtKH.Checked)
@@ -512,7 +512,7 @@ namespace POI_Collector
                     //Gibt den Namen der Stadt an
                     string stadtname = lvi.Text;
                     //{0} steht für die Stadt
-                    URL = String.Format(URL, stadtname, urlpolice, url2);
+                    URL = String.Format(URL, stadtname, url1, url2);
 
                     // The area name must match an OSM area "name" exactly, so the town text is
                     // used verbatim.
@@ -585,7 +585,7 @@ namespace POI_Collector
 
                                 poi.autompatuebertr = autopatuebertr;
                                 poi.externeskh = extkh;
-                                poi.gemeinsamausr = genussaber;
+                                poi.gemeinsamausr = gemausr;
                                 poi.objalsanrufer = objals;
 
                                 adddiese = true;
@@ -619,7 +619,7 @@ namespace POI_Collector
                                     poi.artikel = artikel;
                                     poi.bma = bma;
                                     poi.teilort = element.tags.addrsuburb;
-                                    poi.gemeinsamausr = genussaber;
+                                    poi.gemeinsamausr = gemausr;
                                     poi.externeskh = extkh;
                                     poi.autompatuebertr = autopatuebertr;
                                     poi.objalsanrufer = objals;
@@ -666,7 +666,7 @@ namespace POI_Collector
                                     poi.artikel = artikel;
                                     poi.bma = bma;
                                     poi.teilort = element.tags.addrsuburb;
-                                    poi.gemeinsamausr = genussaber;
+                                    poi.gemeinsamausr = gemausr;
                                     poi.externeskh = extkh;
                                     poi.autompatuebertr = autopatuebertr;
                                     poi.objalsanrufer = objals;
@@ -706,7 +706,7 @@ namespace POI_Collector
                                         poi.artikel = artikel;
                                         poi.bma = bma;
                                         poi.teilort = address.Value.Neighborhood;
-                                        poi.gemeinsamausr = genussaber;
+                                        poi.gemeinsamausr = gemausr;
                                         poi.externeskh = extkh;
                                         poi.autompatuebertr = autopatuebertr;
                                         poi.objalsanrufer = objals;
@@ -743,7 +743,7 @@ namespace POI_Collector
                                         poi.artikel = artikel;
                                         poi.bma = bma;
                                         poi.teilort = address.Value.Neighborhood;
-                                        poi.gemeinsamausr = genussaber;
+                                        poi.gemeinsamausr = gemausr;
                                         poi.externeskh = extkh;
                                         poi.autompatuebertr = autopatuebertr;
                                         poi.objalsanrufer = objals;
@@ -780,7 +780,7 @@ namespace POI_Collector
                                         poi.artikel = artikel;
                                         poi.bma = bma;
                                         poi.teilort = address.Value.Neighborhood;
-                                        poi.gemeinsamausr = genussaber;
+                                        poi.gemeinsamausr = gemausr;
                                         poi.externeskh = extkh;
                                         poi.autompatuebertr = autopatuebertr;
                                         poi.objalsanrufer = objals;
@@ -862,7 +862,7 @@ namespace POI_Collector
                                                     poi.artikel = artikel;
                                                     poi.bma = bma;
                                                     poi.teilort = address.Value.Neighborhood;
-                                                    poi.gemeinsamausr = genussaber;
+                                                    poi.gemeinsamausr = gemausr;
                                                     poi.externeskh = extkh;
                                                     poi.autompatuebertr = autopatuebertr;
                                                     poi.objalsanrufer = objals;
