@@ -143,10 +143,7 @@ namespace POI_Collector1
                         // order.
                         foreach (var co in lkrhinzu.Geojson.Coordinates[0].AnythingArrayArray)
                         {
-                            var elem = co.ElementAt(1);
-                            double valI = elem.Double.Value;
-                            elem = co.ElementAt(0);
-                            PointLatLng pll = new PointLatLng(valI, elem.Double.Value);
+                            PointLatLng pll = new PointLatLng(co.ElementAt(1).Double.Value, co.ElementAt(0).Double.Value);
                             grenzpunkte.Add(pll);
                         }
                     }
@@ -509,9 +506,8 @@ namespace POI_Collector1
                                     // current culture, so they agree with each other.
                                     double lat = Convert.ToDouble(neuerpoi.lat.ToString("N4"));
                                     double lon = Convert.ToDouble(neuerpoi.lon.ToString("N4"));
-                                    Nullable<Placemark> placemark = new Nullable<Placemark>();
                                     GeoCoderStatusCode placemarkstatuscode;
-                                    placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(lat, lon), out placemarkstatuscode);
+                                    Nullable<Placemark> placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(lat, lon), out placemarkstatuscode);
 
                                     neuerpoi.adresse = placemark.Value.ThoroughfareName;
                                     neuerpoi.plz = placemark.Value.PostalCodeNumber;
@@ -536,16 +532,12 @@ namespace POI_Collector1
                         {
                             GeoCoderStatusCode statusCode;
                             PointLatLng? point;
-                            PointLatLng point2;
 
 
                             // With a street and city, the address string is geocoded, e.g.
                             // "Hauptstraße 5, 12345 Ort".
                             if ((element.tags.addrcity != null && element.tags.addrstreet != null))
                             {
-                                point2 = new PointLatLng();
-                                point = point2;
-
                                 try
                                 {
 
@@ -577,18 +569,14 @@ namespace POI_Collector1
                                 // fills in the address.
                                 if (element.tags.name != null && element.tags.name != "" && element.tags.addrcity == null && element.tags.addrstreet == null) //wenn ein Name vorhanden ist, aber sonst nichts, dann prüfen, wo sich etwas mit dem Namen + Landkreis befindet
                                 {
-                                    point2 = new PointLatLng();
-                                    Nullable<PointLatLng> point3 = new Nullable<PointLatLng>(point2);
-
                                     try
                                     {
-                                        point3 = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPoint(element.tags.name + " " + element.tags.addrlkr, out statusCode);
+                                        Nullable<PointLatLng> point3 = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPoint(element.tags.name + " " + element.tags.addrlkr, out statusCode);
                                         neuerpoi.name = element.tags.name;
                                         neuerpoi.lat = point3.Value.Lat;
                                         neuerpoi.lon = point3.Value.Lng;
 
-                                        Nullable<Placemark> placemark = new Nullable<Placemark>();
-                                        placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(neuerpoi.lat, neuerpoi.lon), out statusCode);
+                                        Nullable<Placemark> placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(neuerpoi.lat, neuerpoi.lon), out statusCode);
 
                                         neuerpoi.adresse = placemark.Value.ThoroughfareName;
                                         neuerpoi.plz = placemark.Value.PostalCodeNumber;
@@ -611,18 +599,14 @@ namespace POI_Collector1
                                 }
                                 if (element.tags.name != null && element.tags.name != "" && element.tags.addrcity != null && element.tags.addrstreet == null)
                                 {
-                                    point2 = new PointLatLng();
-                                    Nullable<PointLatLng> point3 = new Nullable<PointLatLng>(point2);
-
                                     try
                                     {
-                                        point3 = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPoint(element.tags.name + " " + element.tags.addrcity + " " + element.tags.addrlkr, out statusCode);
+                                        Nullable<PointLatLng> point3 = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPoint(element.tags.name + " " + element.tags.addrcity + " " + element.tags.addrlkr, out statusCode);
                                         neuerpoi.name = element.tags.name;
                                         neuerpoi.lat = point3.Value.Lat;
                                         neuerpoi.lon = point3.Value.Lng;
 
-                                        Nullable<Placemark> placemark = new Nullable<Placemark>();
-                                        placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(neuerpoi.lat, neuerpoi.lon), out statusCode);
+                                        Nullable<Placemark> placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(neuerpoi.lat, neuerpoi.lon), out statusCode);
 
                                         neuerpoi.adresse = placemark.Value.ThoroughfareName;
                                         neuerpoi.plz = placemark.Value.PostalCodeNumber;
@@ -645,18 +629,14 @@ namespace POI_Collector1
                                 }
                                 if (element.tags.name != null && element.tags.name != "" && element.tags.addrcity == null && element.tags.addrstreet != null)
                                 {
-                                    point2 = new PointLatLng();
-                                    Nullable<PointLatLng> point3 = new Nullable<PointLatLng>(point2);
-
                                     try
                                     {
-                                        point3 = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPoint(element.tags.name + " " + element.tags.addrstreet + " " + element.tags.addrlkr, out statusCode);
+                                        Nullable<PointLatLng> point3 = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPoint(element.tags.name + " " + element.tags.addrstreet + " " + element.tags.addrlkr, out statusCode);
                                         neuerpoi.name = element.tags.name;
                                         neuerpoi.lat = point3.Value.Lat;
                                         neuerpoi.lon = point3.Value.Lng;
 
-                                        Nullable<Placemark> placemark = new Nullable<Placemark>();
-                                        placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(neuerpoi.lat, neuerpoi.lon), out statusCode);
+                                        Nullable<Placemark> placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(neuerpoi.lat, neuerpoi.lon), out statusCode);
 
                                         neuerpoi.adresse = placemark.Value.ThoroughfareName;
                                         neuerpoi.plz = placemark.Value.PostalCodeNumber;
@@ -736,9 +716,8 @@ namespace POI_Collector1
                                                 neuerpoi.lat = Convert.ToDouble(lat, System.Globalization.CultureInfo.InvariantCulture);
                                                 neuerpoi.lon = Convert.ToDouble(lon, System.Globalization.CultureInfo.InvariantCulture);
 
-                                                Nullable<Placemark> placemark = new Nullable<Placemark>();
                                                 GeoCoderStatusCode placemarkstatuscode;
-                                                placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(neuerpoi.lat, neuerpoi.lon), out placemarkstatuscode);
+                                                Nullable<Placemark> placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(neuerpoi.lat, neuerpoi.lon), out placemarkstatuscode);
 
                                                 neuerpoi.adresse = placemark.Value.ThoroughfareName;
                                                 neuerpoi.plz = placemark.Value.PostalCodeNumber;
@@ -932,10 +911,9 @@ namespace POI_Collector1
                 {
                     foreach (POI poi in oLV.SelectedObjects) //löschen: Marker, OLV-Objekt und Einträge in pOIs
                     {
-                        POI poip = (POI)poi;
                         oLV.RemoveObject(poi);
-                        overlayPOI.Markers.Remove(poip.returnMarker());
-                        pOIs.Remove(poip);
+                        overlayPOI.Markers.Remove(poi.returnMarker());
+                        pOIs.Remove(poi);
                     }
                 }
                 else if (selectedO != null)
@@ -986,7 +964,7 @@ namespace POI_Collector1
                     POI selO = (POI)oLV.SelectedObject;
                     gMap.Position = new PointLatLng(selO.lat, selO.lon);
                     gMap.Zoom = 16;
-                    selectedO = (POI)oLV.SelectedObject;
+                    selectedO = selO;
                 }
             }
             catch
@@ -1193,14 +1171,14 @@ namespace POI_Collector1
                         // and lon with 6 decimals in invariant culture, a literal 0, house number,
                         // the three flags, street and postcode. Fields are separated by
                         // semicolons.
-                        content = content + poi.name + ";" + poi.name + ";" + poi.amenity + ";" + bma + ";" + poi.artikel + ";" + poi.objalsanrufer.ToString() + ";" + Convert.ToString(poi.lat.ToString("0.000000", System.Globalization.CultureInfo.InvariantCulture)) + ";" + Convert.ToString(poi.lon.ToString("0.000000", System.Globalization.CultureInfo.InvariantCulture)) + ";0" + ";" + poi.hausnr + ";" + poi.gemeinsamausr + ";" + poi.externeskh + ";" + poi.autompatuebertr + ";" + poi.adresse + ";" + poi.plz + "@";
+                        content = content + poi.name + ";" + poi.name + ";" + poi.amenity + ";" + bma + ";" + poi.artikel + ";" + poi.objalsanrufer.ToString() + ";" + poi.lat.ToString("0.000000", System.Globalization.CultureInfo.InvariantCulture) + ";" + poi.lon.ToString("0.000000", System.Globalization.CultureInfo.InvariantCulture) + ";0" + ";" + poi.hausnr + ";" + poi.gemeinsamausr + ";" + poi.externeskh + ";" + poi.autompatuebertr + ";" + poi.adresse + ";" + poi.plz + "@";
 
                         // '@' marks the record end and becomes a line break. Any '@' inside a
                         // field therefore also turns into a line break.
                         content = content.Replace("@", Environment.NewLine);
                     }
                     // poi.csv is overwritten without asking, unlike the XML save.
-                    System.IO.File.WriteAllText(textBoxSpeicherort.Text + "\\" + "poi.csv", content.ToString());
+                    System.IO.File.WriteAllText(textBoxSpeicherort.Text + "\\" + "poi.csv", content);
                 }
                 catch
                 {
@@ -1363,12 +1341,11 @@ namespace POI_Collector1
         {
             POI p = (POI)selectedO;
             GeoCoderStatusCode placemarkstatuscode;
-            Nullable<Placemark> placemark = new Nullable<Placemark>();
             try //ermittelt die Adresse zur aktuellen Markerposition
             {
                 // Uses the marker position, which may differ from lat/lon until the marker is
                 // refreshed.
-                placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(p.returnMarker().Position.Lat, p.returnMarker().Position.Lng), out placemarkstatuscode);
+                Nullable<Placemark> placemark = GMap.NET.MapProviders.GMapProviders.OpenStreetMap.GetPlacemark(new PointLatLng(p.returnMarker().Position.Lat, p.returnMarker().Position.Lng), out placemarkstatuscode);
                 p.adresse = placemark.Value.ThoroughfareName;
                 p.plz = placemark.Value.PostalCodeNumber;
                 p.ort = placemark.Value.LocalityName;
