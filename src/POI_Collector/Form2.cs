@@ -166,12 +166,11 @@ namespace POI_Collector
         {
             POI currentPOI = (POI)selectedO;
             GeoCoderStatusCode statuscode;
-            Placemark? address = null;
             try
             {
                 // Any failure goes to the empty catch, including a null Placemark (address.Value
                 // throws). The entry's fields then stay as they were.
-                address = OpenStreetMapProvider.Instance.GetPlacemark(new PointLatLng(currentPOI.returnMarker().Position.Lat, currentPOI.returnMarker().Position.Lng), out statuscode);
+                Placemark? address = OpenStreetMapProvider.Instance.GetPlacemark(new PointLatLng(currentPOI.returnMarker().Position.Lat, currentPOI.returnMarker().Position.Lng), out statuscode);
                 currentPOI.adresse = address.Value.ThoroughfareName;
                 currentPOI.plz = address.Value.PostalCodeNumber;
                 currentPOI.ort = address.Value.LocalityName;
@@ -232,7 +231,6 @@ namespace POI_Collector
         /// </summary>
         private void buttonAddCity_Click(object sender, EventArgs e)
         {
-            string namecity = textBoxCity.Text;
             ListViewItem lvi = new ListViewItem();
             lvi.Text = textBoxCity.Text;
             listViewCity.Items.Add(lvi);
@@ -607,10 +605,9 @@ namespace POI_Collector
 
                                     // sucht anhand der Koordinaten nach der passenden Adresse
                                     GeoCoderStatusCode statuscode;
-                                    Placemark? address = null;
                                     // A null or failed result throws on .Value. The empty catch
                                     // then drops this element, because adddiese stays false.
-                                    address = OpenStreetMapProvider.Instance.GetPlacemark(new PointLatLng(lat, lon), out statuscode);
+                                    Placemark? address = OpenStreetMapProvider.Instance.GetPlacemark(new PointLatLng(lat, lon), out statuscode);
 
                                     poi.adresse = address.Value.ThoroughfareName;
                                     poi.plz = address.Value.PostalCodeNumber;
@@ -648,11 +645,9 @@ namespace POI_Collector
                                 try
                                 {
                                     GeoCoderStatusCode statuscode;
-                                    PointLatLng ergebnis = new PointLatLng();
-                                    PointLatLng? koordinaten = ergebnis;
                                     // Query text in the form "street housenumber, postcode town".
                                     // Missing tags just leave gaps in the text.
-                                    koordinaten = OpenStreetMapProvider.Instance.GetPoint(element.tags.addrstreet + " " +
+                                    PointLatLng? koordinaten = OpenStreetMapProvider.Instance.GetPoint(element.tags.addrstreet + " " +
                                                                                 element.tags.addrhousenumber
                                                                                 + ", " + element.tags.addrpostcode
                                                                                 + " " + element.tags.addrcity, out statuscode);
@@ -690,15 +685,12 @@ namespace POI_Collector
                                     try
                                     {
                                         GeoCoderStatusCode statuscode;
-                                        PointLatLng ergebnis = new PointLatLng();
-                                        PointLatLng? koordinaten = ergebnis;
-                                        koordinaten = OpenStreetMapProvider.Instance.GetPoint(element.tags.name + " " + element.tags.addrCity, out statuscode);
+                                        PointLatLng? koordinaten = OpenStreetMapProvider.Instance.GetPoint(element.tags.name + " " + element.tags.addrCity, out statuscode);
                                         poi.name = element.tags.name;
                                         poi.lat = koordinaten.Value.Lat;
                                         poi.lon = koordinaten.Value.Lng;
 
-                                        Placemark? address = null;
-                                        address = OpenStreetMapProvider.Instance.GetPlacemark(new PointLatLng(poi.lat, poi.lon), out statuscode);
+                                        Placemark? address = OpenStreetMapProvider.Instance.GetPlacemark(new PointLatLng(poi.lat, poi.lon), out statuscode);
                                         poi.adresse = address.Value.ThoroughfareName;
                                         poi.plz = address.Value.PostalCodeNumber;
                                         poi.ort = address.Value.LocalityName;
@@ -727,15 +719,12 @@ namespace POI_Collector
                                     try
                                     {
                                         GeoCoderStatusCode statuscode;
-                                        PointLatLng ergebnis = new PointLatLng();
-                                        PointLatLng? koordinaten = ergebnis;
-                                        koordinaten = OpenStreetMapProvider.Instance.GetPoint(element.tags.name + " " + element.tags.addrcity + " " + element.tags.addrCity, out statuscode);
+                                        PointLatLng? koordinaten = OpenStreetMapProvider.Instance.GetPoint(element.tags.name + " " + element.tags.addrcity + " " + element.tags.addrCity, out statuscode);
                                         poi.name = element.tags.name;
                                         poi.lat = koordinaten.Value.Lat;
                                         poi.lon = koordinaten.Value.Lng;
 
-                                        Placemark? address = null;
-                                        address = OpenStreetMapProvider.Instance.GetPlacemark(new PointLatLng(poi.lat, poi.lon), out statuscode);
+                                        Placemark? address = OpenStreetMapProvider.Instance.GetPlacemark(new PointLatLng(poi.lat, poi.lon), out statuscode);
                                         poi.adresse = address.Value.ThoroughfareName;
                                         poi.plz = address.Value.PostalCodeNumber;
                                         poi.ort = address.Value.LocalityName;
@@ -764,15 +753,12 @@ namespace POI_Collector
                                     try
                                     {
                                         GeoCoderStatusCode statuscode;
-                                        PointLatLng ergebnis = new PointLatLng();
-                                        PointLatLng? koordinaten = ergebnis;
-                                        koordinaten = OpenStreetMapProvider.Instance.GetPoint(element.tags.name + " " + element.tags.addrstreet + " " + element.tags.addrCity, out statuscode);
+                                        PointLatLng? koordinaten = OpenStreetMapProvider.Instance.GetPoint(element.tags.name + " " + element.tags.addrstreet + " " + element.tags.addrCity, out statuscode);
                                         poi.name = element.tags.name;
                                         poi.lat = koordinaten.Value.Lat;
                                         poi.lon = koordinaten.Value.Lng;
 
-                                        Placemark? address = null;
-                                        address = OpenStreetMapProvider.Instance.GetPlacemark(new PointLatLng(poi.lat, poi.lon), out statuscode);
+                                        Placemark? address = OpenStreetMapProvider.Instance.GetPlacemark(new PointLatLng(poi.lat, poi.lon), out statuscode);
                                         poi.adresse = address.Value.ThoroughfareName;
                                         poi.plz = address.Value.PostalCodeNumber;
                                         poi.ort = address.Value.LocalityName;
@@ -806,7 +792,7 @@ namespace POI_Collector
                                             {
                                                 poi.id = count;
                                                 poi.City = cityname;
-                                                string osmPointId = Convert.ToString(System.Linq.Enumerable.ElementAt(element.nodes, 0));
+                                                string osmPointId = Convert.ToString(element.nodes.ElementAt(0));
 
                                                 const string urlapiosm = @"https://api.openstreetmap.org/api/0.6/node/{0}";
 
@@ -851,9 +837,7 @@ namespace POI_Collector
                                                     poi.lon = Convert.ToDouble(lon, System.Globalization.CultureInfo.InvariantCulture);
 
                                                     GeoCoderStatusCode statuscode;
-                                                    Placemark? address = null;
-
-                                                    address = OpenStreetMapProvider.Instance.GetPlacemark(new PointLatLng(poi.lat, poi.lon), out statuscode);
+                                                    Placemark? address = OpenStreetMapProvider.Instance.GetPlacemark(new PointLatLng(poi.lat, poi.lon), out statuscode);
 
                                                     poi.adresse = address.Value.ThoroughfareName;
                                                     poi.plz = address.Value.PostalCodeNumber;
